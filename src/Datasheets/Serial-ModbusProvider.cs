@@ -208,6 +208,13 @@ namespace PC4NB2Config
 
     }
 
+    public delegate void ModbusResponceProc(int[] data, ModbasParam param);
+    public delegate void ModbusErrorTimeout();
+
+    public class ModbasParam
+    {
+    }
+
 
 
 }

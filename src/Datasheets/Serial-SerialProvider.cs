@@ -8,6 +8,17 @@ using System.IO.Ports;
 
 namespace PC4NB2Config
 {
+    public delegate void CommandHandler(string data, AnswerType type);
+
+    public enum AnswerType
+    {
+        Null,
+        Get,
+        Set,
+        Ok,
+        Event
+    };
+
     public class SerialRequest
     {
         public enum RequestState
