@@ -160,9 +160,7 @@ namespace PC4NB2Config
         {
             if ((data[1] & 0x80) == 0x80)
             {
-                modbus_io_thread.Suspend();
-                MessageBox.Show("Modbus Error");
-                modbus_io_thread.Resume();
+                Application.OpenForms[0].BeginInvoke(new MethodInvoker(() => MessageBox.Show("Modbus Error")));
             }
         }
     }
