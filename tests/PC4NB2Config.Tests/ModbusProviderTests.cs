@@ -1,0 +1,29 @@
+using PC4NB2Device;
+using Xunit;
+
+namespace PC4NB2Config.Tests
+{
+    public class ModbusProviderTests
+    {
+        [Fact]
+        public void QueueReadsWritesAndReportsAMissingRegister() => Device.OnUiThread(() =>
+        {
+            DeviceServer device = Device.Start();
+            ModbusProvider provider = new ModbusProvider(1, "127.0.0.1", device.Port);
+            Assert.True(provider.Connect());
+            int[] read = null;
+            bool timeout = false;
+            provider.ModbusAddRequest(0x03, 251, 3, (data, param) => read = data);
+            provider.ModbusAddRequest(0x06, 206, 1);
+            provider.ModbusAddRequest(0x10, 200, new[] { 24, 5, 6 });
+            provider.ModbusAddRequest(0x03, 0x300, 1, (data, param) => { }, () => timeout = true);
+            Device.WaitFor(() => timeout);
+            provider.Disconnect();
+            device.Stop();
+
+            Assert.Equal(new[] { 1234, 0, 105 }, read);
+            Assert.Equal(1, device.registers[206]);
+            Assert.Equal(new[] { 24, 5, 6 }, new[] { device.registers[200], device.registers[201], device.registers[202] });
+        });
+    }
+}
