@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using PC4NB2Device;
 using Xunit;
@@ -91,7 +90,7 @@ namespace PC4NB2Config.Tests
             Label count_1 = Find<Label>(form, "labelAccount_1_Count");
             WaitFor(() => count_1.Text != "");
             string box_text = null;
-            System.Windows.Forms.Timer close_box = new System.Windows.Forms.Timer { Interval = 300 };
+            Timer close_box = new Timer { Interval = 300 };
             close_box.Tick += (sender, e) =>
             {
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
