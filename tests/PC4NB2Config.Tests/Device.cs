@@ -2,7 +2,6 @@ using System;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
-using PC4NB2Config;
 using PC4NB2Device;
 using Xunit;
 
