@@ -14,8 +14,8 @@ namespace PC4NB2Config
         private Thread modbus_io_thread = null;
         private Queue modbus_io_queue = null;
 
-        private bool thread_runing = true;
-        private bool thread_stoped = false;
+        private volatile bool thread_runing = true;
+        private volatile bool thread_stoped = false;
 
         public ModbusProvider(byte slave_address, string serial_port, int serial_baudrate, System.IO.Ports.Parity serial_parity, System.IO.Ports.StopBits serial_stopbits)
         {
@@ -42,7 +42,7 @@ namespace PC4NB2Config
             {
                 return false;
             }
-            modbus_io_queue = new Queue();
+            modbus_io_queue = Queue.Synchronized(new Queue());
             thread_runing = true;
             thread_stoped = false;
             modbus_io_thread = new Thread(ThreadModbusIOProc);
@@ -141,6 +141,11 @@ namespace PC4NB2Config
                     }
                     catch
                     {
+                        modbus_io_queue.Clear();
+                        if (request.proc_timeout != null)
+                            request.proc_timeout.Invoke();
+                        else
+                            Application.OpenForms[0].BeginInvoke(new MethodInvoker(() => MessageBox.Show("Modbus Error")));
                     }
                 }
                 Thread.Sleep(5);

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -60,6 +62,21 @@ namespace PC4NB2Config.Tests
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
+        }
+
+        // Closes each message box that opens over the form and hands on its text (Mono keeps it in msgbox_text).
+        public static System.Windows.Forms.Timer CloseBoxes(Form form, Action<string> shown)
+        {
+            System.Windows.Forms.Timer close_box = new System.Windows.Forms.Timer { Interval = 300 };
+            close_box.Tick += (sender, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
+                if (box == null) return;
+                shown((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                box.Close();
+            };
+            close_box.Start();
+            return close_box;
         }
 
         public static T Find<T>(Control parent, string name) where T : Control

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using PC4NB2Device;
 using Xunit;
@@ -90,20 +89,15 @@ namespace PC4NB2Config.Tests
             Label count_1 = Find<Label>(form, "labelAccount_1_Count");
             WaitFor(() => count_1.Text != "");
             string box_text = null;
-            Timer close_box = new Timer { Interval = 300 };
-            close_box.Tick += (sender, e) =>
+            Timer close_box = CloseBoxes(form, text =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
-                if (box == null) return;
-                close_box.Stop();
-                box_text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                box_text = text;
                 device.registers[0xdc] = 5;
                 device.registers[0xdd] = 0;
-                box.Close();
-            };
-            close_box.Start();
+            });
             Find<Button>(form, "buttonClearAccountChannel").PerformClick();
             WaitFor(() => count_1.Text == "5");
+            close_box.Stop();
             Assert.Equal("Modbus Error", box_text);
             Assert.Equal(1, device.registers[0xed]);
             form.Close();
