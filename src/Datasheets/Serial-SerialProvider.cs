@@ -73,7 +73,7 @@ namespace PC4NB2Config
         };
         private Thread connection_thread = null;
         private Queue connection_queue = null;
-        private ThreadState thread_state = ThreadState.Stoped;
+        private volatile ThreadState thread_state = ThreadState.Stoped;
 
         private static int rx_state = 0;
         private static int rx_index = 0;
@@ -85,7 +85,7 @@ namespace PC4NB2Config
         private SerialPort serial_port = null;
         private SerialRequest request_active = null;
 
-        public CommandHandler event_handler = null;
+        public CommandHandler event_handler = (data, type) => { };
 
 
         public SerialProvider()
@@ -101,7 +101,7 @@ namespace PC4NB2Config
 
         public bool Connect(string serial_name)
         {
-            connection_queue = new Queue();
+            connection_queue = Queue.Synchronized(new Queue());
             thread_state = ThreadState.Runing;
             connection_thread = new Thread(ThreadProcedure);
             connection_thread.Start();
@@ -124,6 +124,7 @@ namespace PC4NB2Config
             }
             catch(Exception err)
             {
+                Disconnect();
                 return false;
             }
         }
@@ -183,7 +184,14 @@ namespace PC4NB2Config
 
                     request_active = cmd_request;
 
-                    serial_port.Write(tx_buffer, 0, index);
+                    try
+                    {
+                        serial_port.Write(tx_buffer, 0, index);
+                    }
+                    catch
+                    {
+                        cmd_request.timeout = 0; // the port is lost: reported below as a timeout
+                    }
 
                     if (cmd_request.handler != null)
                     {
@@ -250,7 +258,7 @@ namespace PC4NB2Config
             switch (header)
             {
                 case "ANS#":
-                    if (request_active != null && data.StartsWith(request_active.command))
+                    if (request_active != null && request_active.handler != null && data.StartsWith(request_active.command))
                     {
                         request_active.handler(data.Substring(request_active.command.Length + 2).Trim(), data.Contains("?:") ? AnswerType.Get : data.Contains("=:") ? AnswerType.Set : AnswerType.Ok);
                         request_active.state = SerialRequest.RequestState.Complete;

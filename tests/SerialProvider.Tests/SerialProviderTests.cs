@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using Xunit;
@@ -91,7 +92,10 @@ namespace PC4NB2Config.Tests
         public void AnswersReachTheHandlerWithTheirType()
         {
             SerialProvider provider = new SerialProvider();
+            Assert.False(provider.Connect(provider_port + "-missing"));
+            Assert.Null(typeof(SerialProvider).GetField("connection_thread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(provider));
             Assert.True(provider.Connect(provider_port));
+            Send("EVE#", "READY"); // no event handler was given
             provider.AddRequest(new SerialRequest("NULL", "", 10, Handler));
             Assert.Equal((null, AnswerType.Null), NextAnswer());
 
@@ -99,6 +103,9 @@ namespace PC4NB2Config.Tests
             Assert.Equal("TIME?", ReceiveRequest());
             Send("ANS#", "TIME?: 12:30 ");
             Assert.Equal(("12:30", AnswerType.Get), NextAnswer());
+            provider.AddRequest(new SerialRequest("MODE", "=2", 100, null)); // answered while its 100 ms run
+            Assert.Equal("MODE=2", ReceiveRequest());
+            Send("ANS#", "MODE=: 2");
 
             provider.AddRequest(new SerialRequest("MODE", "=1", 100, Handler));
             Assert.Equal("MODE=1", ReceiveRequest());
@@ -138,6 +145,12 @@ namespace PC4NB2Config.Tests
             Thread.Sleep(200);
             Assert.Equal(0, device.BytesToRead);
             Assert.Equal(0, answers.Count);
+
+            error.Reset(); // the port is lost
+            socat.Kill();
+            socat.WaitForExit();
+            provider.AddRequest(new SerialRequest("TIME", "?", 10, Handler));
+            Assert.True(error.Wait(2000));
             provider.Disconnect();
         }
     }
