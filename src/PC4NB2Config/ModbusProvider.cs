@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using EasyModbus;
 using System.Threading;
-using System.IO.Ports;
 
 namespace PC4NB2Config
 {

@@ -101,8 +101,8 @@ namespace PC4NB2Config
 				SetLabelEnable(labelAlarm_1_State, result[4] == 1);
 				SetLabelEnable(labelAlarm_2_State, result[5] == 1);
 				SetLabelEnable(labelAlarm_3_State, result[6] == 1);
-				buttonClearAccountChannel.Enabled = (result[0] == 1 || result[1] == 1 || result[2] == 1 || result[3] == 1) ? true : false;
-				buttonClearAlarmChannel.Enabled   = (result[4] == 1 || result[5] == 1 || result[6] == 1) ? true : false;
+				buttonClearAccountChannel.Enabled = result[0] == 1 || result[1] == 1 || result[2] == 1 || result[3] == 1;
+				buttonClearAlarmChannel.Enabled   = result[4] == 1 || result[5] == 1 || result[6] == 1;
 			});
 		}
 		private async void UpdateUINamurSetting(int[] result, ModbasParam param)
@@ -192,7 +192,7 @@ namespace PC4NB2Config
 		}
 		private uint mbregtouint32(int low_word, int high_word)
 		{
-			return unchecked((uint)((((uint)high_word) << 16) | ((uint)low_word & 0xffff)));
+			return unchecked(((uint)high_word << 16) | ((uint)low_word & 0xffff));
 		}
 		#endregion
 	}

@@ -87,7 +87,7 @@ namespace PC4NB2Config
             if (result.Length != 1) return;
             await DispatcherUI.InvokeAsync(new Action(() =>
             {
-                var firmware = (float)(result[0] / 100d);
+                var firmware = result[0] / 100d;
                 labelCounterFirmware.Text = firmware.ToString("0.00");
             }
             ));
@@ -110,7 +110,7 @@ namespace PC4NB2Config
         async void DateTimeSynchronization(int[] result, ModbasParam param)
         {
             if (result.Length < 6) return;
-            var counter_date = new DateTime((UInt16)(2000 + result[0]), result[1], result[2], result[3], result[4], result[5]);
+            var counter_date = new DateTime(2000 + result[0], result[1], result[2], result[3], result[4], result[5]);
             if (counter_date.Year == 2020)
             {
                 await DispatcherUI.InvokeAsync(new Action(() =>
