@@ -16,7 +16,7 @@ namespace PC4NB2Config
         private void InitializeComponent()
         {
             this.panelBoard = new System.Windows.Forms.Panel();
-            this.groupDateTime = new System.Windows.Forms.GroupBox();
+            this.groupInform = new System.Windows.Forms.GroupBox();
             this.label3 = new System.Windows.Forms.Label();
             this.labelCounterOperatingMode = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
@@ -26,36 +26,36 @@ namespace PC4NB2Config
             this.labelCounterModel = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
             this.panelBoard.SuspendLayout();
-            this.groupDateTime.SuspendLayout();
+            this.groupInform.SuspendLayout();
             this.SuspendLayout();
             // 
             // panelBoard
             // 
-            this.panelBoard.Controls.Add(this.groupDateTime);
+            this.panelBoard.Controls.Add(this.groupInform);
             this.panelBoard.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelBoard.Location = new System.Drawing.Point(0, 0);
             this.panelBoard.Name = "panelBoard";
             this.panelBoard.Size = new System.Drawing.Size(462, 356);
             this.panelBoard.TabIndex = 0;
             // 
-            // groupDateTime
+            // groupInform
             // 
-            this.groupDateTime.Controls.Add(this.label3);
-            this.groupDateTime.Controls.Add(this.labelCounterOperatingMode);
-            this.groupDateTime.Controls.Add(this.label2);
-            this.groupDateTime.Controls.Add(this.labelCounterFirmware);
-            this.groupDateTime.Controls.Add(this.label1);
-            this.groupDateTime.Controls.Add(this.labelCounterSerial);
-            this.groupDateTime.Controls.Add(this.labelCounterModel);
-            this.groupDateTime.Controls.Add(this.label10);
-            this.groupDateTime.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.groupDateTime.ForeColor = System.Drawing.Color.Navy;
-            this.groupDateTime.Location = new System.Drawing.Point(7, 7);
-            this.groupDateTime.Name = "groupDateTime";
-            this.groupDateTime.Size = new System.Drawing.Size(445, 128);
-            this.groupDateTime.TabIndex = 31;
-            this.groupDateTime.TabStop = false;
-            this.groupDateTime.Text = "Информация";
+            this.groupInform.Controls.Add(this.label3);
+            this.groupInform.Controls.Add(this.labelCounterOperatingMode);
+            this.groupInform.Controls.Add(this.label2);
+            this.groupInform.Controls.Add(this.labelCounterFirmware);
+            this.groupInform.Controls.Add(this.label1);
+            this.groupInform.Controls.Add(this.labelCounterSerial);
+            this.groupInform.Controls.Add(this.labelCounterModel);
+            this.groupInform.Controls.Add(this.label10);
+            this.groupInform.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.groupInform.ForeColor = System.Drawing.Color.Navy;
+            this.groupInform.Location = new System.Drawing.Point(7, 7);
+            this.groupInform.Name = "groupInform";
+            this.groupInform.Size = new System.Drawing.Size(445, 128);
+            this.groupInform.TabIndex = 31;
+            this.groupInform.TabStop = false;
+            this.groupInform.Text = "Информация";
             // 
             // label3
             // 
@@ -154,13 +154,13 @@ namespace PC4NB2Config
             this.Size = new System.Drawing.Size(462, 356);
             this.EnabledChanged += new System.EventHandler(this.usercontrolInform_EnabledChanged);
             this.panelBoard.ResumeLayout(false);
-            this.groupDateTime.ResumeLayout(false);
-            this.groupDateTime.PerformLayout();
+            this.groupInform.ResumeLayout(false);
+            this.groupInform.PerformLayout();
             this.ResumeLayout(false);
         }
 
         private System.Windows.Forms.Panel panelBoard;
-        private System.Windows.Forms.GroupBox groupDateTime;
+        private System.Windows.Forms.GroupBox groupInform;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label labelCounterOperatingMode;
         private System.Windows.Forms.Label label2;
