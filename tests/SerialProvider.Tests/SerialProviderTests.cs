@@ -144,7 +144,7 @@ namespace PC4NB2Config.Tests
             Assert.True(error.Wait(2000));
             Thread.Sleep(200);
             Assert.Equal(0, device.BytesToRead);
-            Assert.Equal(0, answers.Count);
+            Assert.Empty(answers);
 
             error.Reset(); // the port is lost
             socat.Kill();
